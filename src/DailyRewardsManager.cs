@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.U2D;
 using UnityEngine.UI;
 using Google2u;
+using PlayerAction = PlayerActionTracker.PlayerAction;
 
 /// <summary>
 /// Builds and renders the sixteen-day calendar, runs the claim countdown and advances through the

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using playerAction = PlayerActionTracker.PlayerAction;
+using Loot = GameSettings.Loot;
 
 /// <summary>
 /// Singleton for the gold-spending reward machine. It shows five reward cards, regenerated once the
@@ -336,7 +337,7 @@ public class Enigmatron : MonoBehaviour
 
             RewardManager.Instance.InitializeAndSaveRewards(
                 rewards,
-                GameSettings.Loot.Rarity.ENIGMA,
+                Rarity.ENIGMA,
                 removeLoot: false
             );
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UE.UITools;
 
 /// <summary>
 /// Lists the event's purchasable items and a counter for the event loot. Cards are built on the

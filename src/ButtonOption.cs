@@ -1,0 +1,5 @@
+public enum ButtonOption
+{
+    SINGLE,
+    DOUBLE
+}

@@ -1,0 +1,7 @@
+public enum DominationStatus
+{
+    Inactive,
+    Outdated,
+    Active,
+    PostGame
+}

@@ -1,0 +1,5 @@
+public enum EnigmaCardType
+{
+    NORMAL,
+    SSS
+}

@@ -1,0 +1,14 @@
+namespace Google2u
+{
+	/// <summary>
+	/// One LootDB row: the same eleven language columns as UIDBRow, read by the same index.
+	/// </summary>
+	[System.Serializable]
+	public class LootDBRow : UIDBRow
+	{
+		public LootDBRow(string __ID, string __English, string __Japanese, string __German, string __Spanish, string __Chinese, string __Italian, string __French, string __Korean, string __Portuguese, string __Russian, string __Manglish)
+			: base(__ID, __English, __Japanese, __German, __Spanish, __Chinese, __Italian, __French, __Korean, __Portuguese, __Russian, __Manglish)
+		{
+		}
+	}
+}

@@ -1,0 +1,5 @@
+public enum LevelRule
+{
+    None,
+    NoRed
+}

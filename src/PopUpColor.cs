@@ -1,0 +1,5 @@
+public enum PopUpColor
+{
+    TEAL,
+    BLUE
+}

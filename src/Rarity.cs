@@ -1,0 +1,7 @@
+public enum Rarity
+{
+    COMMON,
+    RARE,
+    EPIC,
+    ENIGMA
+}

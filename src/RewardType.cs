@@ -1,0 +1,7 @@
+public enum RewardType
+{
+    HERO,
+    LOOT,
+    COIN,
+    CRYSTAL
+}
