@@ -47,7 +47,7 @@ public static class Program
     }
 
     /// <summary>
-    /// Every active label and image, by its path in the scene.
+    /// Every active label and image, and every disabled button, by its path in the scene.
     /// </summary>
     private static void Print(Transform transform, string parentPath)
     {
@@ -66,6 +66,11 @@ public static class Program
         if (image != null && image.enabled)
         {
             Console.WriteLine(path + ": [" + (image.sprite == null ? "no sprite" : image.sprite.name) + "]");
+        }
+        Button button = transform.GetComponent<Button>();
+        if (button != null && !button.interactable)
+        {
+            Console.WriteLine(path + ": (disabled)");
         }
 
         for (int i = 0; i < transform.childCount; i++)

@@ -113,6 +113,19 @@ public class DominationTests
     }
 
     [Fact]
+    public void MenuSceneRechecksTheEventEveryTenMinutes()
+    {
+        LoadEligible();
+        PlayFabClientAPI.TitleData["DominationData"] = PlayFabClientAPI.TitleData["DominationData"].Replace("\"eventActive\": true", "\"eventActive\": false");
+
+        PlayerLoop.Run(530f);
+        Assert.Equal(DominationStatus.Active, DominationEventManager.Instance.state);
+        PlayerLoop.Run(10f);
+        Assert.Equal(DominationStatus.Inactive, DominationEventManager.Instance.state);
+        Assert.False(Shown("Hub/DominationAccess"));
+    }
+
+    [Fact]
     public void IneligiblePlayerHidesTheEntryAndKeepsTheState()
     {
         LoadEligible();
