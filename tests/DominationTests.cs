@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using PlayFab;
 using UnityEngine;
 using Xunit;
@@ -59,18 +58,7 @@ public class DominationTests
         Assert.Equal("TealFrame", Sprite("GenericPromptMenu/Frame"));
         Assert.True(Shown("GenericPromptMenu/CancelButton"));
 
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
-        try
-        {
-            Assert.True(Scene.Click("confirm"));
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        Assert.Contains(GameSettings.googleStorePage, log.ToString());
+        Assert.Contains(GameSettings.googleStorePage, Log(() => Assert.True(Scene.Click("confirm"))));
         Assert.Equal(new List<PlayerActionTracker.PlayerAction> { PlayerActionTracker.PlayerAction.OnViewMainHub }, actions);
         Assert.False(Shown("DominationMenu"));
     }
@@ -78,7 +66,6 @@ public class DominationTests
     [Fact]
     public void SameMajorAndMinorVersionIsCurrent()
     {
-        Application.version = "1.0.0";
         LoadEligible("\"minAppVersion\": \"1.0.0\"", "\"minAppVersion\": \"1.0.9\"");
         Assert.Equal(DominationStatus.Active, DominationEventManager.Instance.state);
     }

@@ -1,7 +1,6 @@
-using System;
-using System.IO;
 using Google2u;
 using Xunit;
+using static SceneQuery;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -22,19 +21,7 @@ public class LocalisationTests
     [Fact]
     public void UnknownNameIsLoggedAndGivesNull()
     {
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
-        try
-        {
-            Assert.Null(LootDB.Instance.GetRow("NoSuchLoot"));
-            Assert.Null(UIDB.Instance.GetRow("NoSuchText"));
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        Assert.Contains("NoSuchLoot is not a member of the rowIds enumeration.", log.ToString());
-        Assert.Contains("NoSuchText is not a member of the rowIds enumeration.", log.ToString());
+        Assert.Contains("NoSuchLoot is not a member of the rowIds enumeration.", Log(() => Assert.Null(LootDB.Instance.GetRow("NoSuchLoot"))));
+        Assert.Contains("NoSuchText is not a member of the rowIds enumeration.", Log(() => Assert.Null(UIDB.Instance.GetRow("NoSuchText"))));
     }
 }

@@ -45,6 +45,25 @@ public static class SceneQuery
         return Find(path).gameObject.activeInHierarchy;
     }
 
+    /// <summary>
+    /// What the action writes to the log (standard output).
+    /// </summary>
+    public static string Log(System.Action action)
+    {
+        System.IO.TextWriter console = System.Console.Out;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return log.ToString();
+    }
+
     public static List<PlayerActionTracker.PlayerAction> RecordActions()
     {
         List<PlayerActionTracker.PlayerAction> actions = new List<PlayerActionTracker.PlayerAction>();
