@@ -1,17 +1,11 @@
-using System.Collections.Generic;
-using UnityEngine;
 namespace Google2u
 {
 	/// <summary>
-	/// Singleton table of interface texts. Row i
-	/// holds the text whose rowIds value is i, so Rows and rowIds keep the same order. Only English
-	/// is filled; the other columns are empty.
+	/// Singleton table of interface texts. Only English is filled; the other columns are empty.
 	/// </summary>
-	public sealed class UIDB : IGoogle2uDB
+	public sealed class UIDB : Google2uTable<UIDBRow, UIDB.rowIds>
 	{
 		public static UIDB Instance { get { return NestedUIDB.instance; } }
-
-		public List<UIDBRow> Rows = new List<UIDBRow>();
 
 		UIDB()
 		{
@@ -26,32 +20,6 @@ namespace Google2u
 			Rows.Add(new UIDBRow("NewItems","New Items","","","","","","","","","",""));
 			Rows.Add(new UIDBRow("MysteryBoxInfo","Roll the Enigmatron to win one of its five rewards. Each roll raises the rewards and the cost of the next roll. New rewards come every day.","","","","","","","","","",""));
 			Rows.Add(new UIDBRow("DailyRewardReady","Your daily reward is ready!","","","","","","","","","",""));
-		}
-
-		/// <summary>
-		/// The enum value is the position in Rows.
-		/// </summary>
-		public UIDBRow GetRow(rowIds in_RowID)
-		{
-			return Rows[(int)in_RowID];
-		}
-
-		/// <summary>
-		/// Accepts a member name, which is case-sensitive. An unknown name is logged and returns
-		/// null.
-		/// </summary>
-		public UIDBRow GetRow(string in_RowString)
-		{
-			UIDBRow foundRow = null;
-			try
-			{
-				foundRow = Rows[(int)System.Enum.Parse(typeof(rowIds), in_RowString)];
-			}
-			catch (System.ArgumentException)
-			{
-				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-			}
-			return foundRow;
 		}
 
 		public enum rowIds
