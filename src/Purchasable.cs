@@ -14,6 +14,21 @@ public class Purchasable : MonoBehaviour
 
     private PurchasableData data;
 
+    void OnEnable()
+    {
+        PlayerActionTracker.OnPlayerAction += HandlePlayerAction;
+    }
+
+    void OnDisable()
+    {
+        PlayerActionTracker.OnPlayerAction -= HandlePlayerAction;
+    }
+
+    private void OnDestroy()
+    {
+        PlayerActionTracker.OnPlayerAction -= HandlePlayerAction;
+    }
+
     /// <summary>
     /// The index is kept from the caller; nothing here reads it.
     /// </summary>
@@ -38,5 +53,13 @@ public class Purchasable : MonoBehaviour
         RewardManager.Instance.ShowRewardMenu();
 
         RefreshCard();
+    }
+
+    private void HandlePlayerAction(PlayerActionTracker.PlayerAction act, params string[] param)
+    {
+        if (act == PlayerActionTracker.PlayerAction.OnUpdateLoot)
+        {
+            RefreshCard();
+        }
     }
 }

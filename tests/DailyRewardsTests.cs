@@ -37,6 +37,7 @@ public class DailyRewardsTests
         PlayerLoop.Run(1f);
 
         Assert.Equal(500, PlayerDataManager.Instance.GetPlayerGold());
+        Assert.True(Shown("RewardMenu"));
         Assert.Equal("COIN x500\n", Text("RewardMenu/RewardLabel"));
         Assert.True(Shown(Cards + "0/Tick"));
         Assert.True(Shown(Cards + "1/TealFlash"));

@@ -32,8 +32,10 @@ public class EventShopTests
 
         Assert.Equal(15, LootDataManager.Instance.GetLootQuantity(GameSettings.Loot.Medal));
         Assert.Equal(1000, PlayerDataManager.Instance.GetPlayerGold());
+        Assert.True(Shown("RewardMenu"));
         Assert.Equal("COIN x1000\n", Text("RewardMenu/RewardLabel"));
         Assert.Equal("15", Text("EventShopMenu/LootCount"));
+        Assert.False(Find("EventShopMenu/Content/Cards/EventCard 1/BuyButton").GetComponent<UnityEngine.UI.Button>().interactable);
         Assert.True(Scene.Click("buy", 0));
         Assert.False(Scene.Click("buy", 0));
     }
