@@ -110,6 +110,13 @@ public class DominationTests
         PlayerLoop.Run(10f);
         Assert.Equal(DominationStatus.Inactive, DominationEventManager.Instance.state);
         Assert.False(Shown("Hub/DominationAccess"));
+
+        DateTime serverNow = default(DateTime);
+        PlayFabClientAPI.GetTime(new PlayFab.ClientModels.GetTimeRequest(), result => serverNow = result.Time, null);
+        LoadEligible("2099-01-01 00:00:00", serverNow.AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss"));
+        Assert.Equal(DominationStatus.Active, DominationEventManager.Instance.state);
+        PlayerLoop.Run(3600f);
+        Assert.Equal(DominationStatus.PostGame, DominationEventManager.Instance.state);
     }
 
     [Fact]

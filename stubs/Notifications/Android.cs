@@ -15,14 +15,10 @@ namespace Unity.Notifications.Android
     public static class AndroidNotificationCenter
     {
         public static List<AndroidNotification> Scheduled = new List<AndroidNotification>();
-        static int lastId;
-
-        public static int SendNotification(AndroidNotification notification, string channelId)
+        public static void SendNotification(AndroidNotification notification, string channelId)
         {
             Scheduled.Add(notification);
-            lastId++;
-            Debug.Log("Android notification " + lastId + " on " + channelId + " at " + notification.FireTime + ": " + notification.Title + " - " + notification.Text);
-            return lastId;
+            Debug.Log("Android notification on " + channelId + " at " + notification.FireTime + ": " + notification.Title + " - " + notification.Text);
         }
 
         public static void CancelAllScheduledNotifications()

@@ -18,8 +18,9 @@ namespace PlayFab
         public static Dictionary<string, string> TitleData = new Dictionary<string, string>();
         public static Dictionary<string, List<PlayerLeaderboardEntry>> Leaderboards = new Dictionary<string, List<PlayerLeaderboardEntry>>();
 
-        static readonly Dictionary<string, string> accounts = new Dictionary<string, string>();
         static string playFabId;
+        // The server's clock: the UTC time at its first use, moved on by the simulated loop.
+        static DateTime? clockAnchor;
 
         public static bool IsClientLoggedIn() => playFabId != null;
         public static void ForgetAllCredentials() => playFabId = null;
@@ -49,21 +50,7 @@ namespace PlayFab
             {
                 return;
             }
-            if (string.IsNullOrEmpty(request.CustomId))
-            {
-                errorCallback?.Invoke(new PlayFabError { ErrorMessage = "Invalid input: CustomId is required" });
-                return;
-            }
-            if (!accounts.ContainsKey(request.CustomId))
-            {
-                if (!request.CreateAccount)
-                {
-                    errorCallback?.Invoke(new PlayFabError { ErrorMessage = "Account not found for this CustomId" });
-                    return;
-                }
-                accounts[request.CustomId] = (0x1000 + accounts.Count).ToString("X16");
-            }
-            playFabId = accounts[request.CustomId];
+            playFabId = request.CustomId;
             resultCallback?.Invoke(new LoginResult { PlayFabId = playFabId });
         }
 
@@ -74,7 +61,7 @@ namespace PlayFab
                 return;
             }
             Dictionary<string, string> data = new Dictionary<string, string>();
-            foreach (string key in request.Keys ?? TitleData.Keys.ToList())
+            foreach (string key in request.Keys)
             {
                 data[key] = TitleData.TryGetValue(key, out string value) ? value : null;
             }
@@ -87,7 +74,8 @@ namespace PlayFab
             {
                 return;
             }
-            resultCallback?.Invoke(new GetTimeResult { Time = DateTime.UtcNow });
+            clockAnchor = clockAnchor ?? DateTime.UtcNow.AddSeconds(-PlayerLoop.now);
+            resultCallback?.Invoke(new GetTimeResult { Time = clockAnchor.Value.AddSeconds(PlayerLoop.now) });
         }
 
         // One version per statistic here, so Version is not looked at.
@@ -102,7 +90,7 @@ namespace PlayFab
             List<PlayerLeaderboardEntry> board = entries.OrderByDescending(entry => entry.StatValue)
                 .Select((entry, index) => new PlayerLeaderboardEntry { DisplayName = entry.DisplayName, StatValue = entry.StatValue, Position = index })
                 .Skip(request.StartPosition)
-                .Take(request.MaxResultsCount ?? 100)
+                .Take(request.MaxResultsCount.Value)
                 .ToList();
             resultCallback?.Invoke(new GetLeaderboardResult { Leaderboard = board });
         }

@@ -6,16 +6,12 @@ namespace UnityEngine
 {
     public class GameObject : Object
     {
-        // Every live GameObject, in creation order (for FindObjectsOfType and LoadScene).
+        // Every live GameObject, in creation order (for LoadScene).
         internal static readonly List<GameObject> all = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
         internal bool active = true;
 
         public Transform transform { get; }
-
-        public GameObject(string name) : this(name, Type.EmptyTypes)
-        {
-        }
 
         public GameObject(string name, params Type[] components)
         {

@@ -111,7 +111,7 @@ namespace UnityEngine
         {
             if (type == typeof(string))
             {
-                return value.ValueKind == JsonValueKind.String ? value.GetString() : value.ValueKind == JsonValueKind.Null ? null : value.GetRawText();
+                return value.GetString();
             }
             if (type == typeof(bool))
             {

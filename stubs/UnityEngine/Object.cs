@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the base of every engine object, with Instantiate, Destroy and FindObjectsOfType.
+// Stand-in for the Unity engine: the base of every engine object, with Instantiate and Destroy.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,11 +101,6 @@ namespace UnityEngine
             {
                 return;
             }
-            if (obj is Transform)
-            {
-                Debug.LogError("Can't destroy a Transform: destroy its GameObject instead");
-                return;
-            }
             if (obj is GameObject gameObject)
             {
                 gameObject.DestroyTree();
@@ -115,30 +110,6 @@ namespace UnityEngine
                 component.DestroyComponent();
             }
             obj.destroyed = true;
-        }
-
-        public static T[] FindObjectsOfType<T>() where T : Object
-        {
-            List<T> found = new List<T>();
-            foreach (GameObject gameObject in GameObject.all)
-            {
-                if (!gameObject.activeInHierarchy)
-                {
-                    continue;
-                }
-                if (gameObject is T self)
-                {
-                    found.Add(self);
-                }
-                foreach (Component component in gameObject.components)
-                {
-                    if (component is T match)
-                    {
-                        found.Add(match);
-                    }
-                }
-            }
-            return found.ToArray();
         }
     }
 }

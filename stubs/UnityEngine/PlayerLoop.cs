@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the frame loop and its simulated clock (Time), driven by the host.
+// Stand-in for the Unity engine: the frame loop and its simulated clock, driven by the host.
 using System;
 using System.Collections.Generic;
 
@@ -56,11 +56,5 @@ namespace UnityEngine
                 }
             }
         }
-    }
-
-    public static class Time
-    {
-        public static float time => (float)PlayerLoop.now;
-        public static float realtimeSinceStartup => (float)PlayerLoop.now;
     }
 }

@@ -13,34 +13,29 @@ namespace UnityEngine
         static bool loaded;
         static string file;
 
-        // Loads the named file on first use, and again whenever PLAYERPREFS_FILE names another file.
+        // Loads the file that PLAYERPREFS_FILE names on first use.
         static Dictionary<string, object> Values
         {
             get
             {
-                string path = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE");
-                path = string.IsNullOrEmpty(path) ? null : path;
-                if (!loaded || (path != null && path != file))
+                if (!loaded)
                 {
                     loaded = true;
-                    file = path;
-                    if (file != null)
+                    string path = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE");
+                    file = string.IsNullOrEmpty(path) ? null : path;
+                    if (file != null && File.Exists(file))
                     {
-                        values.Clear();
-                        if (File.Exists(file))
+                        using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(file)))
                         {
-                            using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(file)))
+                            foreach (JsonProperty property in document.RootElement.EnumerateObject())
                             {
-                                foreach (JsonProperty property in document.RootElement.EnumerateObject())
+                                if (property.Value.ValueKind == JsonValueKind.Number)
                                 {
-                                    if (property.Value.ValueKind == JsonValueKind.Number)
-                                    {
-                                        values[property.Name] = property.Value.TryGetInt32(out int number) ? number : (int)property.Value.GetDouble();
-                                    }
-                                    else if (property.Value.ValueKind == JsonValueKind.String)
-                                    {
-                                        values[property.Name] = property.Value.GetString();
-                                    }
+                                    values[property.Name] = property.Value.GetInt32();
+                                }
+                                else if (property.Value.ValueKind == JsonValueKind.String)
+                                {
+                                    values[property.Name] = property.Value.GetString();
                                 }
                             }
                         }
