@@ -15,6 +15,7 @@ namespace Unity.Notifications.Android
     public static class AndroidNotificationCenter
     {
         public static List<AndroidNotification> Scheduled = new List<AndroidNotification>();
+
         public static void SendNotification(AndroidNotification notification, string channelId)
         {
             Scheduled.Add(notification);
