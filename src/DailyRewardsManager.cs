@@ -255,8 +255,9 @@ public class DailyRewardsManager : MonoBehaviour
             lastEvent = PlayerDataManager.Instance.GetLastDailyRewardsEvent();
         }
 
-        // Do not include OnEnable : but update _isClaimable forcefully
+        // Do not include OnEnable : but update _isClaimable and the claim button forcefully
         _isClaimable = false;
+        claimButton.interactable = _isClaimable;
 
         RenderRewardsMenu();
 

@@ -66,7 +66,7 @@ public class DominationEventManager : MonoBehaviour
 
     /// <summary>
     /// Needs a network connection, a login and enough progress. When false, it also hides the entry
-    /// point but leaves the state unchanged.
+    /// point and marks the event inactive, so the access manager's poll keeps it hidden.
     /// </summary>
     private bool isPlayerEligible() {
         if (Application.internetReachability != NetworkReachability.NotReachable && PlayFabManager.loggedIn) {
@@ -75,6 +75,7 @@ public class DominationEventManager : MonoBehaviour
             }
             else {
                 Debug.Log("Player Progress not eligible for domination");
+                _state = DominationStatus.Inactive;
                 if (DominationAccessManager.Instance) {
                     DominationAccessManager.Instance.DisableEvent();
                 }
@@ -84,6 +85,7 @@ public class DominationEventManager : MonoBehaviour
         }
         else {
             Debug.Log("Player Not connected or logged in");
+            _state = DominationStatus.Inactive;
             if (DominationAccessManager.Instance) {
                 DominationAccessManager.Instance.DisableEvent();
             }
@@ -98,10 +100,10 @@ public class DominationEventManager : MonoBehaviour
                 Keys = new List<string> { "DominationData" }
             },
             result => {
-                Debug.Log("Checking EventKey Validity: " + result.Data["DominationData"]);
+                Debug.Log("Checking EventKey Validity: " + result.Data.GetValueOrDefault("DominationData"));
 
-                // A null value marks the event as off.
-                if (result.Data["DominationData"] == null) {
+                // An absent key marks the event as off.
+                if (result.Data.GetValueOrDefault("DominationData") == null) {
                     _state = DominationStatus.Inactive;
 
                     if (DominationAccessManager.Instance) {

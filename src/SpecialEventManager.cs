@@ -57,7 +57,7 @@ public class SpecialEventManager : MonoBehaviour
             _eventData = new SpecialEventData();
             _eventItemsList = new PurchasableDataContainer(true);
 
-            if (result.Data["SpecialEventData"] != null)
+            if (result.Data.ContainsKey("SpecialEventData"))
             {
                 _eventData = JsonUtility.FromJson<SpecialEventData>(result.Data["SpecialEventData"]);
             }
@@ -68,7 +68,7 @@ public class SpecialEventManager : MonoBehaviour
                 return;
             }
 
-            if (result.Data["EventItems"] != null)
+            if (result.Data.ContainsKey("EventItems"))
             {
                 _eventItemsList = JsonUtility.FromJson<PurchasableDataContainer>(result.Data["EventItems"]);
             }

@@ -34,6 +34,7 @@ public class DailyRewardsTests
         Assert.Equal("0:00:00", Text("DailyRewardsMenu/TimerLabel"));
 
         Assert.True(Scene.Click("claim"));
+        Assert.False(Scene.Click("claim"));
         PlayerLoop.Run(1f);
 
         Assert.Equal(500, PlayerDataManager.Instance.GetPlayerGold());

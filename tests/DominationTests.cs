@@ -120,19 +120,19 @@ public class DominationTests
     }
 
     [Fact]
-    public void IneligiblePlayerHidesTheEntryAndKeepsTheState()
+    public void IneligiblePlayerHidesTheEntryAndMarksTheEventInactive()
     {
         LoadEligible();
         PlayerDataManager.Instance.SavePlayerProgress(4, false);
         DominationEventManager.Instance.CheckEventState();
         Assert.False(Shown("Hub/DominationAccess"));
-        Assert.Equal(DominationStatus.Active, DominationEventManager.Instance.state);
+        Assert.Equal(DominationStatus.Inactive, DominationEventManager.Instance.state);
 
         LoadEligible();
         Application.internetReachability = NetworkReachability.NotReachable;
         DominationEventManager.Instance.CheckEventState();
         Assert.False(Shown("Hub/DominationAccess"));
-        Assert.Equal(DominationStatus.Active, DominationEventManager.Instance.state);
+        Assert.Equal(DominationStatus.Inactive, DominationEventManager.Instance.state);
     }
 
     [Fact]

@@ -61,9 +61,10 @@ namespace PlayFab
                 return;
             }
             Dictionary<string, string> data = new Dictionary<string, string>();
-            foreach (string key in request.Keys)
+            // As the real service does, a key that the title data lacks is left out of the answer.
+            foreach (string key in request.Keys.Where(TitleData.ContainsKey))
             {
-                data[key] = TitleData.TryGetValue(key, out string value) ? value : null;
+                data[key] = TitleData[key];
             }
             resultCallback?.Invoke(new GetTitleDataResult { Data = data });
         }
